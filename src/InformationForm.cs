@@ -1,0 +1,64 @@
+using System;
+using System.Windows.Forms;
+
+using SharpExCS;
+
+namespace SharpExSample
+{
+	public partial class InformationForm : System.Windows.Forms.Form
+	{
+
+
+		#region Contructor
+
+		public InformationForm()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+
+			// Buffer the library fills with its version text. The string below spans all 128
+			// chars, including any unfilled tail.
+			Char[] sharpVer = new Char[128];
+
+			X3.GetSharpExVersion(sharpVer);
+			string strSharpEx = new string(sharpVer);
+
+			this.lblSharpExVersion.Text = "SharpEx Version : " + strSharpEx;
+			// Fixed text, not read from the assembly.
+			this.lblProgramVersion.Text = "Program Version : 1.0.0.1";
+
+			GetModemInfo();
+
+		}
+
+        #endregion
+
+
+        #region Eventhandler
+
+        //--------------------------------------------------------------------------
+        // Event Handler : btnClose_Click
+        //--------------------------------------------------------------------------
+        private void btnClose_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
+        }
+
+        //--------------------------------------------------------------------------
+        // Method Name : GetModemInfo
+        //--------------------------------------------------------------------------
+        private void GetModemInfo()
+        {
+ 
+        }
+
+        private void btnTest_Click(object sender, System.EventArgs e)
+        {
+            GetModemInfo();
+        }
+
+        #endregion
+    }
+}
