@@ -119,7 +119,7 @@ namespace SharpExSample
 			// 
 			this.btnKeyOn.Location = new System.Drawing.Point(5, 172);
 			this.btnKeyOn.Name = "btnKeyOn";
-			this.btnKeyOn.Size = new System.Drawing.Size(95, 20);
+			this.btnKeyOn.Size = new System.Drawing.Size(95, 22);
 			this.btnKeyOn.TabIndex = 7;
 			this.btnKeyOn.Text = "KeyLight On";
 			this.btnKeyOn.Click += new System.EventHandler(this.btnKeyOn_Click);
@@ -128,7 +128,7 @@ namespace SharpExSample
 			// 
 			this.btnKeyOff.Location = new System.Drawing.Point(5, 199);
 			this.btnKeyOff.Name = "btnKeyOff";
-			this.btnKeyOff.Size = new System.Drawing.Size(95, 20);
+			this.btnKeyOff.Size = new System.Drawing.Size(95, 22);
 			this.btnKeyOff.TabIndex = 8;
 			this.btnKeyOff.Text = "KeyLight Off";
 			this.btnKeyOff.Click += new System.EventHandler(this.btnKeyOff_Click);

@@ -93,7 +93,7 @@ namespace SharpExSample
             // 
             this.btnClose.Location = new System.Drawing.Point(125, 250);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(72, 20);
+            this.btnClose.Size = new System.Drawing.Size(72, 22);
             this.btnClose.TabIndex = 13;
             this.btnClose.Text = "Close";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
@@ -102,7 +102,7 @@ namespace SharpExSample
             // 
             this.btnTest.Location = new System.Drawing.Point(13, 250);
             this.btnTest.Name = "btnTest";
-            this.btnTest.Size = new System.Drawing.Size(72, 20);
+            this.btnTest.Size = new System.Drawing.Size(72, 22);
             this.btnTest.TabIndex = 21;
             this.btnTest.Text = "Test";
             this.btnTest.Click += new System.EventHandler(this.btnTest_Click);

@@ -51,7 +51,19 @@ namespace SharpExSample
         //--------------------------------------------------------------------------
         private void GetModemInfo()
         {
- 
+            Char[] manufacturer = new Char[128];
+            Char[] model = new Char[128];
+            Char[] revision = new Char[128];
+            Char[] imei = new Char[128];
+            Char[] imsi = new Char[128];
+
+            X3.GetModemInfo(manufacturer, model, revision, imei, imsi);
+
+            this.lblManufacturer.Text = "Manufacturer : " + new string(manufacturer);
+            this.lblModel.Text = "Model : " + new string(model);
+            this.lblRevision.Text = "Revision : " + new string(revision);
+            this.lblIMEI.Text = "IMEI : " + new string(imei);
+            this.lblIMSI.Text = "IMSI : " + new string(imsi);
         }
 
         private void btnTest_Click(object sender, System.EventArgs e)

@@ -117,7 +117,7 @@ namespace SharpExSample {
 			// 
 			this.btnGetLastBarcode.Location = new System.Drawing.Point(8, 137);
 			this.btnGetLastBarcode.Name = "btnGetLastBarcode";
-			this.btnGetLastBarcode.Size = new System.Drawing.Size(107, 21);
+			this.btnGetLastBarcode.Size = new System.Drawing.Size(107, 22);
 			this.btnGetLastBarcode.TabIndex = 6;
 			this.btnGetLastBarcode.Text = "GetLastBarcode";
 			this.btnGetLastBarcode.Click += new System.EventHandler(this.btnGetLastBarcode_Click);
@@ -126,7 +126,7 @@ namespace SharpExSample {
 			// 
 			this.btnSetKeyStrokeMode.Location = new System.Drawing.Point(8, 56);
 			this.btnSetKeyStrokeMode.Name = "btnSetKeyStrokeMode";
-			this.btnSetKeyStrokeMode.Size = new System.Drawing.Size(107, 21);
+			this.btnSetKeyStrokeMode.Size = new System.Drawing.Size(107, 22);
 			this.btnSetKeyStrokeMode.TabIndex = 7;
 			this.btnSetKeyStrokeMode.Text = "KeyStroke";
 			this.btnSetKeyStrokeMode.Click += new System.EventHandler(this.btnSetKeyStrokeMode_Click);
@@ -135,7 +135,7 @@ namespace SharpExSample {
 			// 
 			this.btnSetMessageMode.Location = new System.Drawing.Point(120, 56);
 			this.btnSetMessageMode.Name = "btnSetMessageMode";
-			this.btnSetMessageMode.Size = new System.Drawing.Size(107, 21);
+			this.btnSetMessageMode.Size = new System.Drawing.Size(107, 22);
 			this.btnSetMessageMode.TabIndex = 8;
 			this.btnSetMessageMode.Text = "Message";
 			this.btnSetMessageMode.Click += new System.EventHandler(this.btnSetMessageMode_Click);
@@ -144,7 +144,7 @@ namespace SharpExSample {
 			// 
 			this.BeamOn.Location = new System.Drawing.Point(120, 110);
 			this.BeamOn.Name = "BeamOn";
-			this.BeamOn.Size = new System.Drawing.Size(107, 21);
+			this.BeamOn.Size = new System.Drawing.Size(107, 22);
 			this.BeamOn.TabIndex = 9;
 			this.BeamOn.Text = "BeamOn";
 			this.BeamOn.Click += new System.EventHandler(this.BeamOn_Click);
@@ -153,7 +153,7 @@ namespace SharpExSample {
 			// 
 			this.BeamOff.Location = new System.Drawing.Point(8, 110);
 			this.BeamOff.Name = "BeamOff";
-			this.BeamOff.Size = new System.Drawing.Size(107, 21);
+			this.BeamOff.Size = new System.Drawing.Size(107, 22);
 			this.BeamOff.TabIndex = 10;
 			this.BeamOff.Text = "BeamOff";
 			this.BeamOff.Click += new System.EventHandler(this.BeamOff_Click);
@@ -162,7 +162,7 @@ namespace SharpExSample {
 			// 
 			this.btnRelease.Location = new System.Drawing.Point(120, 83);
 			this.btnRelease.Name = "btnRelease";
-			this.btnRelease.Size = new System.Drawing.Size(107, 21);
+			this.btnRelease.Size = new System.Drawing.Size(107, 22);
 			this.btnRelease.TabIndex = 11;
 			this.btnRelease.Text = "Release";
 			this.btnRelease.Click += new System.EventHandler(this.btnRelease_Click);
@@ -171,7 +171,7 @@ namespace SharpExSample {
 			// 
 			this.btnSetTarget.Location = new System.Drawing.Point(8, 83);
 			this.btnSetTarget.Name = "btnSetTarget";
-			this.btnSetTarget.Size = new System.Drawing.Size(107, 21);
+			this.btnSetTarget.Size = new System.Drawing.Size(107, 22);
 			this.btnSetTarget.TabIndex = 12;
 			this.btnSetTarget.Text = "SetTarget";
 			this.btnSetTarget.Click += new System.EventHandler(this.btnSetTarget_Click);
@@ -180,7 +180,7 @@ namespace SharpExSample {
 			// 
 			this.btnClearLastResult.Location = new System.Drawing.Point(120, 137);
 			this.btnClearLastResult.Name = "btnClearLastResult";
-			this.btnClearLastResult.Size = new System.Drawing.Size(107, 21);
+			this.btnClearLastResult.Size = new System.Drawing.Size(107, 22);
 			this.btnClearLastResult.TabIndex = 13;
 			this.btnClearLastResult.Text = "ClearLastResult";
 			this.btnClearLastResult.Click += new System.EventHandler(this.btnClearLastResult_Click);
@@ -196,7 +196,7 @@ namespace SharpExSample {
 			// 
 			this.btnClose.Location = new System.Drawing.Point(120, 244);
 			this.btnClose.Name = "btnClose";
-			this.btnClose.Size = new System.Drawing.Size(107, 21);
+			this.btnClose.Size = new System.Drawing.Size(107, 22);
 			this.btnClose.TabIndex = 0;
 			this.btnClose.Text = "Close";
 			this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
@@ -205,7 +205,7 @@ namespace SharpExSample {
 			// 
 			this.btnStartScan.Location = new System.Drawing.Point(8, 164);
 			this.btnStartScan.Name = "btnStartScan";
-			this.btnStartScan.Size = new System.Drawing.Size(107, 21);
+			this.btnStartScan.Size = new System.Drawing.Size(107, 22);
 			this.btnStartScan.TabIndex = 15;
 			this.btnStartScan.Text = "Start Scan";
 			this.btnStartScan.Click += new System.EventHandler(this.btnStartScan_Click);
@@ -214,7 +214,7 @@ namespace SharpExSample {
 			// 
 			this.btnStopScan.Location = new System.Drawing.Point(120, 164);
 			this.btnStopScan.Name = "btnStopScan";
-			this.btnStopScan.Size = new System.Drawing.Size(107, 21);
+			this.btnStopScan.Size = new System.Drawing.Size(107, 22);
 			this.btnStopScan.TabIndex = 16;
 			this.btnStopScan.Text = "Stop Scan";
 			this.btnStopScan.Click += new System.EventHandler(this.btnStopScan_Click);
@@ -223,7 +223,7 @@ namespace SharpExSample {
 			// 
 			this.btnLightOff.Location = new System.Drawing.Point(120, 191);
 			this.btnLightOff.Name = "btnLightOff";
-			this.btnLightOff.Size = new System.Drawing.Size(107, 21);
+			this.btnLightOff.Size = new System.Drawing.Size(107, 22);
 			this.btnLightOff.TabIndex = 19;
 			this.btnLightOff.Text = "Light Off";
 			this.btnLightOff.Click += new System.EventHandler(this.btnLightOff_Click);
@@ -232,7 +232,7 @@ namespace SharpExSample {
 			// 
 			this.btnLightOn.Location = new System.Drawing.Point(8, 191);
 			this.btnLightOn.Name = "btnLightOn";
-			this.btnLightOn.Size = new System.Drawing.Size(107, 21);
+			this.btnLightOn.Size = new System.Drawing.Size(107, 22);
 			this.btnLightOn.TabIndex = 18;
 			this.btnLightOn.Text = "Light On";
 			this.btnLightOn.Click += new System.EventHandler(this.btnLightOn_Click);
@@ -241,7 +241,7 @@ namespace SharpExSample {
 			// 
 			this.btnPDF417Disable.Location = new System.Drawing.Point(120, 218);
 			this.btnPDF417Disable.Name = "btnPDF417Disable";
-			this.btnPDF417Disable.Size = new System.Drawing.Size(107, 21);
+			this.btnPDF417Disable.Size = new System.Drawing.Size(107, 22);
 			this.btnPDF417Disable.TabIndex = 22;
 			this.btnPDF417Disable.Text = "PDF417 Disable";
 			this.btnPDF417Disable.Click += new System.EventHandler(this.btnPDF417Disable_Click);
@@ -250,7 +250,7 @@ namespace SharpExSample {
 			// 
 			this.btnPDF417Enable.Location = new System.Drawing.Point(8, 218);
 			this.btnPDF417Enable.Name = "btnPDF417Enable";
-			this.btnPDF417Enable.Size = new System.Drawing.Size(107, 21);
+			this.btnPDF417Enable.Size = new System.Drawing.Size(107, 22);
 			this.btnPDF417Enable.TabIndex = 21;
 			this.btnPDF417Enable.Text = "PDF417 Enable";
 			this.btnPDF417Enable.Click += new System.EventHandler(this.btnPDF417Enable_Click);
