@@ -8,7 +8,7 @@ public class DeviceTests
 	public void ShowsSerialAndRadiosAndSwitchesThem()
 	{
 		Environment.SetEnvironmentVariable("X3_RADIOS", null);
-		string device = Screen.Device(() =>
+		string[] device = Screen.Device(() =>
 		{
 			using (DeviceForm form = Screen.Show(new DeviceForm()))
 			{
@@ -22,8 +22,8 @@ public class DeviceTests
 				}
 			}
 		});
-		Assert.Equal("X3: WLAN power on\nX3: WLAN power off\nX3: WWAN power on\nX3: WWAN power off\nX3: Bluetooth power on\nX3: Bluetooth power off\nX3: GPS power on\nX3: GPS power off\n",
-			device.Replace(Environment.NewLine, "\n"));
+		Assert.Equal(new[] { "X3: WLAN power on", "X3: WLAN power off", "X3: WWAN power on", "X3: WWAN power off", "X3: Bluetooth power on", "X3: Bluetooth power off", "X3: GPS power on", "X3: GPS power off" },
+			device);
 	}
 
 	[Fact]

@@ -83,7 +83,7 @@ public class ScannerTests
 	{
 		using (ScannerForm form = Screen.Show(new ScannerForm()))
 		{
-			string device = Screen.Device(() =>
+			string[] device = Screen.Device(() =>
 			{
 				foreach (string button in new[] { "btnLightOn", "btnLightOff", "btnPDF417Enable", "btnPDF417Disable", "btnStopScan" })
 				{
@@ -91,7 +91,7 @@ public class ScannerTests
 				}
 			});
 			Assert.Equal(new[] { "X3: scanning light on", "X3: scanning light off", "X3: barcode type 0 enabled", "X3: barcode type 0 disabled", "X3: trigger up" },
-				device.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+				device);
 		}
 	}
 }

@@ -26,11 +26,11 @@ static class Screen
 		return form.Controls[control].Text.TrimEnd('\0');
 	}
 
-	/// <summary>Runs the message loop for the given time.</summary>
-	public static void Pump(int milliseconds)
+	/// <summary>Runs the message loop for the given time, or until done says so.</summary>
+	public static void Pump(int milliseconds, Func<bool> done = null)
 	{
 		DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-		while (DateTime.Now < end)
+		while (DateTime.Now < end && (done == null || !done()))
 		{
 			Application.DoEvents();
 			Thread.Sleep(10);
@@ -38,7 +38,7 @@ static class Screen
 	}
 
 	/// <summary>The device's output lines while the action runs.</summary>
-	public static string Device(Action action)
+	public static string[] Device(Action action)
 	{
 		TextWriter console = Console.Out;
 		StringWriter output = new StringWriter();
@@ -51,7 +51,7 @@ static class Screen
 		{
 			Console.SetOut(console);
 		}
-		return output.ToString();
+		return output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 	}
 
 	/// <summary>
@@ -79,12 +79,7 @@ static class Screen
 		};
 		timer.Start();
 		action();
-		DateTime end = DateTime.Now.AddSeconds(1);
-		while (text == null && DateTime.Now < end)
-		{
-			Application.DoEvents();
-			Thread.Sleep(10);
-		}
+		Pump(1000, () => text != null);
 		timer.Dispose();
 		return text;
 	}

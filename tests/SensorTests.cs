@@ -10,7 +10,7 @@ public class VibratorTests
 	[Fact]
 	public void OnOffAndOnTimeForTheChosenTime()
 	{
-		string device = Screen.Device(() =>
+		string[] device = Screen.Device(() =>
 		{
 			using (VibratorForm form = Screen.Show(new VibratorForm()))
 			{
@@ -21,7 +21,7 @@ public class VibratorTests
 				Screen.Pump(2500);
 			}
 		});
-		Assert.Equal("X3: vibrator on\nX3: vibrator off\nX3: vibrator on for 2000 ms\nX3: vibrator off\n", device.Replace(Environment.NewLine, "\n"));
+		Assert.Equal(new[] { "X3: vibrator on", "X3: vibrator off", "X3: vibrator on for 2000 ms", "X3: vibrator off" }, device);
 	}
 }
 

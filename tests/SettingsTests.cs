@@ -29,7 +29,7 @@ public class BacklightTests
 	[Fact]
 	public void OffTimeListAndKeyLightReachTheDevice()
 	{
-		string device = Screen.Device(() =>
+		string[] device = Screen.Device(() =>
 		{
 			using (BacklightForm form = Screen.Show(new BacklightForm()))
 			{
@@ -38,7 +38,7 @@ public class BacklightTests
 				Screen.Press(form, "btnKeyOff");
 			}
 		});
-		Assert.Equal("X3: backlight off time 60 s\nX3: backlight off time 300 s\nX3: keypad backlight on\nX3: keypad backlight off\n", device.Replace(Environment.NewLine, "\n"));
+		Assert.Equal(new[] { "X3: backlight off time 60 s", "X3: backlight off time 300 s", "X3: keypad backlight on", "X3: keypad backlight off" }, device);
 	}
 }
 
