@@ -172,8 +172,8 @@ namespace SharpExSample
 
 			// Initialize the timeout combobox
 			int iSelectIndex = 2;
-			// Stays 0, so no entry matches and index 2 (60 seconds) is always preselected.
-			int iCurTime = 0;
+			// The device's current timeout; when no entry matches, index 2 (60 seconds) is preselected.
+			int iCurTime = X3.GetBackLightOffTime();
 			for (int i = 0;i < iSize; i++)
 			{
 				// Add item in timeout ComboBox

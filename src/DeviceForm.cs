@@ -190,10 +190,10 @@ namespace SharpExSample {
 		}
 
 		private void SetDeviceSerial() {
-			// Same fixed 128-char buffer pattern. The unused tail goes into the label text.
+			// Same fixed 128-char buffer pattern. The unused tail is trimmed off the label text.
 			char[] devserial = new char[128];
 			SharpExCS.X3.GetDeviceSerial(devserial);			
-			string strserial = new string(devserial);
+			string strserial = new string(devserial).TrimEnd('\0');
 			lblSerial.Text = "Device Serial\t" + strserial;
 		}
 

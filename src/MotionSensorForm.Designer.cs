@@ -13,6 +13,10 @@ namespace SharpExSample
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && timer1.Enabled)
+            {
+                btnStop_Click(this, System.EventArgs.Empty);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

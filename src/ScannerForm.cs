@@ -81,6 +81,9 @@ namespace SharpExSample {
 		
 
 		protected override void Dispose( bool disposing ) {
+			if( disposing && eventWnd != null ) {
+				eventWnd.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 

@@ -156,7 +156,7 @@ namespace SharpExSample
             m_iVolume = (iPosition * MAX_SPEAKER_VOLUME / MAX_VOLUME);
             if (X3.SetVolumeSize(m_iVolume))
             {
-                char[] str = "SystemDefault".ToCharArray();
+                char[] str = "SystemDefault\0".ToCharArray();
                 // SND_ASYNC returns at once, so the click handler does not wait for the
                 // confirmation sound.
                 if (!sndPlaySound(str, SND_ASYNC | SND_ALIAS))

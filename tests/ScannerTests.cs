@@ -28,6 +28,8 @@ public class ScannerTests
 			Screen.Press(form, "btnSetMessageMode");
 			Assert.Equal("CODE39-42", Screen.MessageBoxText(() => Screen.Press(form, "btnStartScan")));
 		}
+		// Once the screen is closed, a decode no longer reaches it.
+		Assert.Null(Screen.MessageBoxText(() => X3.TrigKeyDownEmu()));
 	}
 
 	[Fact]

@@ -43,6 +43,15 @@ public class MotionSensorTests
 			Screen.Pump(500);
 			Assert.Equal("Azimuth : 270", Screen.Text(form, "lblAzimuth"));
 		}
+
+		// Closed without Stop, the screen still powers the sensor off.
+		string[] device = Screen.Device(() =>
+		{
+			MotionSensorForm closed = Screen.Show(new MotionSensorForm());
+			Screen.Press(closed, "btnStart");
+			closed.Close();
+		});
+		Assert.Equal(new[] { "X3: motion sensor power on", "X3: motion sensor power off" }, device);
 	}
 }
 

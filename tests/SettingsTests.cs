@@ -29,16 +29,19 @@ public class BacklightTests
 	[Fact]
 	public void OffTimeListAndKeyLightReachTheDevice()
 	{
+		X3.SetBackLightOffTime(300);
 		string[] device = Screen.Device(() =>
 		{
 			using (BacklightForm form = Screen.Show(new BacklightForm()))
 			{
-				((ComboBox)form.Controls["cboOffTime"]).SelectedIndex = 4;
+				ComboBox offTime = (ComboBox)form.Controls["cboOffTime"];
+				Assert.Equal("5 Minutes", offTime.Text);
+				offTime.SelectedIndex = 1;
 				Screen.Press(form, "btnKeyOn");
 				Screen.Press(form, "btnKeyOff");
 			}
 		});
-		Assert.Equal(new[] { "X3: backlight off time 60 s", "X3: backlight off time 300 s", "X3: keypad backlight on", "X3: keypad backlight off" }, device);
+		Assert.Equal(new[] { "X3: backlight off time 300 s", "X3: backlight off time 30 s", "X3: keypad backlight on", "X3: keypad backlight off" }, device);
 	}
 }
 

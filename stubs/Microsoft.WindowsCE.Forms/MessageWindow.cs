@@ -32,7 +32,7 @@ namespace Microsoft.WindowsCE.Forms
 	/// An invisible window. Messages posted to its Hwnd are queued on the thread that created it
 	/// and reach WndProc from that thread's message loop.
 	/// </summary>
-	public class MessageWindow
+	public class MessageWindow : IDisposable
 	{
 		private static readonly Dictionary<IntPtr, MessageWindow> windows = new Dictionary<IntPtr, MessageWindow>();
 		private readonly Control window = new Control();
@@ -48,6 +48,18 @@ namespace Microsoft.WindowsCE.Forms
 		public IntPtr Hwnd
 		{
 			get { return window.Handle; }
+		}
+
+		/// <summary>
+		/// Destroys the window; messages posted to its handle from then on are dropped.
+		/// </summary>
+		public void Dispose()
+		{
+			lock (windows)
+			{
+				windows.Remove(window.Handle);
+			}
+			window.Dispose();
 		}
 
 		protected virtual void WndProc(ref Message m)

@@ -124,6 +124,11 @@ namespace SharpExCS
 			return true;
 		}
 
+		public static int GetBackLightOffTime()
+		{
+			return backLightOffTime;
+		}
+
 		public static void SetBackLightOffTime(int seconds)
 		{
 			backLightOffTime = seconds;
