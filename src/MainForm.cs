@@ -211,9 +211,9 @@ namespace SharpExSample
 
 		private void btnScanner_Click(object sender, System.EventArgs e)
 		{
-			ScannerForm scaneerForm = new ScannerForm();
+			ScannerForm scannerForm = new ScannerForm();
 			// Shown modeless; each click opens a new form, so several copies can be open at once.
-			scaneerForm.Show();
+			scannerForm.Show();
 		}
 
 		private void btnBacklight_Click(object sender, System.EventArgs e)
