@@ -31,8 +31,6 @@ namespace SharpExCS
 		private static int opMode;
 		private static IntPtr messageWindow;
 		private static bool beamHold;
-		private static bool scanningLight;
-		private static bool[] barcodeEnabled = new bool[16];
 		private static string lastBarcode = "";
 
 		private static void Report(string what)
@@ -312,13 +310,11 @@ namespace SharpExCS
 
 		public static void SetScanningLightMode(bool on)
 		{
-			scanningLight = on;
-			Report("scanning light " + (scanningLight ? "on" : "off"));
+			Report("scanning light " + (on ? "on" : "off"));
 		}
 
 		public static void SetBarcode(int type, bool enable)
 		{
-			barcodeEnabled[type] = enable;
 			Report("barcode type " + type + (enable ? " enabled" : " disabled"));
 		}
 		#endregion
